@@ -21,7 +21,7 @@ public class Enemy_Behaviour : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if (mainScript.gamestate == GameState.Playing) {
+		if (mainScript.gamestate == GameState.Running) {
 			transform.Translate (0, 0, Time.deltaTime * Speed);
 
 			// Cars 2 units behind the camera are removed.
