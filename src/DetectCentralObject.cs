@@ -201,6 +201,6 @@ public class DetectCentralObject : MonoBehaviour {
 	
 	public void HomeButton()
 	{
-		Application.LoadLevel("test");
+		Application.LoadLevel("BikeRacing");
 	}
 }

@@ -50,9 +50,9 @@ public class EnemyScript : MonoBehaviour {
 			if (timer > 0f && timer < 1f && timerInt == 1) {
 				timerInt = 2;
 
-				// A Sound setting of 1 silences this enemy. Otherwise the shot is heard only
-				// within 10 units.
-				if (PlayerPrefs.GetInt ("Sound") == 1) {
+				// A saved sound setting of "off" silences this enemy. Otherwise the shot is heard
+				// only within 10 units.
+				if (PlayerPrefs.GetString ("sound").Equals ("off")) {
 					GetComponent<AudioSource> ().enabled = false;
 			
 				} else {
