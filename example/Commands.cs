@@ -24,6 +24,7 @@ public static class Commands
 				if (target == null) Console.WriteLine("no active object named " + words[1]);
 				else if (Engine.Send(target, words[2], words.Skip(3).Select(w => (object)int.Parse(w)).ToArray()) == 0)
 					Console.WriteLine("no method " + words[2] + " on " + words[1]);
+				else Engine.Frame();
 				break;
 			case "key" when words.Length == 2:
 				Engine.PressKey(Enum.Parse<KeyCode>(words[1], true));

@@ -26,8 +26,20 @@ static class Game
 		Console.SetOut(output);
 		try { foreach (string command in commands) Commands.Execute(command); }
 		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("exception", output.ToString());
 		return output.ToString();
 	}
+
+	/// <summary>Loads the menu, then plays the countdown into the race.</summary>
+	public static void StartRace()
+	{
+		Start();
+		Play("wait 1", "send ClickManager CallStartingCountDownWindow", "wait 5");
+	}
+
+	public static string Text(string label) { return Get<UILabel>(label).text; }
+
+	public static string SpriteOf(string button) { return GameObject.Find(button).GetComponentInChildren<UISprite>().spriteName; }
 
 	public static T Get<T>(string name) where T : Component
 	{

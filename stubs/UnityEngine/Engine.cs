@@ -48,7 +48,7 @@ namespace UnityEngine
 		public static void AddResource(string name, Object resource)
 		{
 			resources[name] = resource;
-			if (resource is GameObject go) RemoveTree(go);
+			if (resource is GameObject go) RemoveTree(go, false);
 		}
 
 		internal static void RequestScene(string name)
@@ -202,12 +202,12 @@ namespace UnityEngine
 			if (obj) doomed.Add((obj, now + t));
 		}
 
-		static void RemoveTree(GameObject go)
+		static void RemoveTree(GameObject go, bool destroy = true)
 		{
-			go.destroyed = true;
 			objects.Remove(go);
-			foreach (Component c in go.components) c.destroyed = true;
-			foreach (Transform child in go.transform.children) RemoveTree(child.gameObject);
+			go.destroyed = destroy;
+			foreach (Component c in go.components) c.destroyed = destroy;
+			foreach (Transform child in go.transform.children) RemoveTree(child.gameObject, destroy);
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body, bool invoke)
