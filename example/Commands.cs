@@ -11,6 +11,15 @@ public static class Commands
 {
 	public static void Execute(string line)
 	{
+		try { Run(line); }
+		catch (Exception e) when (e is FormatException || e is ArgumentException)
+		{
+			Console.WriteLine("bad value: " + line.Trim());
+		}
+	}
+
+	static void Run(string line)
+	{
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
 		string rest = line.Trim().Substring(words[0].Length).Trim();

@@ -13,8 +13,6 @@ namespace UnityEngine
 
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
-		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 
@@ -74,7 +72,7 @@ namespace UnityEngine
 	/// <summary>Scaled time: time and deltaTime stand still while timeScale is 0.</summary>
 	public static class Time
 	{
-		public const float frame = 1f / 60f;
+		internal const float frame = 1f / 60f;
 		public static float timeScale = 1f;
 		public static float time { get { return (float)Engine.now; } }
 		public static float deltaTime { get; internal set; }
