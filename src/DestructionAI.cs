@@ -21,9 +21,8 @@ public class DestructionAI : MonoBehaviour {
 		if (Distance <=5)
 		{
 			if (isfire == true) {
-				// Drains 0.08 health per frame within 5 units, so the drain per second grows with
-				// frame rate.
-				HealthBar.Health -= 0.08f;
+				// Drains 4.8 health a second within 5 units (0.08 a frame at 60 frames a second).
+				HealthBar.Health -= 4.8f * Time.deltaTime;
 			}
 		}
 		transform.LookAt (Player.transform);

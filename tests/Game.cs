@@ -14,6 +14,7 @@ static class Game
 	{
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1f;
+		Engine.FramesPerSecond = 60;
 		Engine.QuitRequested = false;
 		Scenes.Register();
 		Engine.LoadScene("Init");

@@ -52,7 +52,11 @@ public class RuleTests
 		Game.Play("wait 0.6");
 		float health = HealthBar.Health;
 		Game.Play("wait 1");
-		Assert.Equal(health - 60 * 0.08f, HealthBar.Health, 2);
+		Assert.Equal(health - 4.8f, HealthBar.Health, 2);
+		Engine.FramesPerSecond = 30;
+		Game.Play("wait 1");
+		Engine.FramesPerSecond = 60;
+		Assert.Equal(health - 2 * 4.8f, HealthBar.Health, 2);
 		Game.Play("send ClickManager CallStartingCountDownWindow", "send ClickManager CallMagnetProgressbar", "wait 1",
 			"send ClickManager OnPauseButtonClickInPlay");
 		health = HealthBar.Health;

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: the host's part, which builds scenes and calls the
 // scripts as Unity does (Awake, OnEnable, Start, Update, coroutines, LateUpdate, OnTriggerEnter,
-// OnGUI, OnApplicationPause) at 60 frames a second. Not part of Unity's API.
+// OnGUI, OnApplicationPause) at 60 frames a second, or FramesPerSecond. Not part of Unity's API.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,6 +35,9 @@ namespace UnityEngine
 
 		/// <summary>Set by Application.Quit; the host ends when it sees it.</summary>
 		public static bool QuitRequested;
+
+		/// <summary>The frame rate that Run keeps and Time.deltaTime follows.</summary>
+		public static int FramesPerSecond = 60;
 
 		public static IEnumerable<GameObject> Objects { get { return objects; } }
 		public static IEnumerable<KeyValuePair<string, object>> Prefs { get { return PlayerPrefs.values; } }
@@ -87,7 +90,7 @@ namespace UnityEngine
 
 		public static void Run(float seconds)
 		{
-			for (int i = 0; i < Math.Round(seconds * 60) && !QuitRequested; i++) Frame();
+			for (int i = 0; i < Math.Round(seconds * FramesPerSecond) && !QuitRequested; i++) Frame();
 		}
 
 		public static void Frame()

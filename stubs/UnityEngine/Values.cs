@@ -72,7 +72,7 @@ namespace UnityEngine
 	/// <summary>Scaled time: time and deltaTime stand still while timeScale is 0.</summary>
 	public static class Time
 	{
-		internal const float frame = 1f / 60f;
+		internal static float frame { get { return 1f / Engine.FramesPerSecond; } }
 		public static float timeScale = 1f;
 		public static float time { get { return (float)Engine.now; } }
 		public static float deltaTime { get; internal set; }
