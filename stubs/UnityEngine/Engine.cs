@@ -96,7 +96,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			if (nextScene != null) LoadScene(nextScene);
-			Time.deltaTime = Time.frame * Time.timeScale;
+			Time.deltaTime = Time.unscaledDeltaTime * Time.timeScale;
 			now += Time.deltaTime;
 			foreach (Rigidbody body in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Rigidbody>().ToArray())
 				body.transform.position += body.velocity * Time.deltaTime;

@@ -72,11 +72,10 @@ namespace UnityEngine
 	/// <summary>Scaled time: time and deltaTime stand still while timeScale is 0.</summary>
 	public static class Time
 	{
-		internal static float frame { get { return 1f / Engine.FramesPerSecond; } }
 		public static float timeScale = 1f;
 		public static float time { get { return (float)Engine.now; } }
 		public static float deltaTime { get; internal set; }
-		public static float unscaledDeltaTime { get { return frame; } }
+		public static float unscaledDeltaTime { get { return 1f / Engine.FramesPerSecond; } }
 	}
 
 	/// <summary>Kept in memory for the life of the process.</summary>
