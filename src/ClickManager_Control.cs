@@ -64,7 +64,7 @@ public class ClickManager_Control : MonoBehaviour
 			PlayerPrefs.SetInt("RestartCount" , 1);
 		}
 		
-		shopscript_panel = ShopMenu.GetComponent<ShopPanel_Script>() as ShopPanel_Script;
+		shopscript_panel = ShopMenu.GetComponent<ShopPanel_Script>();
 		
 		
 	}
@@ -271,15 +271,13 @@ public class ClickManager_Control : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Drains the slider from 1 to 0 in steps of 0.1 s. Example: _time 5 gives 50 steps of 0.02
+	/// Drains the slider from 1 to 0 in steps of 0.1 s. Example: time 5 gives 50 steps of 0.02
 	/// each, then the bar is hidden.
 	/// </summary>
-	IEnumerator StartTime(float _time, GameObject ProgressBar) {
+	IEnumerator StartTime(float time, GameObject ProgressBar) {
 		ProgressBar.GetComponent<UISlider>().sliderValue = 1;
 
 		int i = 0;
-		float time = _time ;
-		float timeElapsed = 0;
 		float t=  (1f/(10*time));
 		// (int) truncates, so a duration of 2.35 s runs 23 steps and the bar stops just above 0; a
 		// duration under 0.1 s runs no steps at all.
@@ -287,8 +285,6 @@ public class ClickManager_Control : MonoBehaviour
 
 			ProgressBar.GetComponent<UISlider>().sliderValue -= t;
 			yield return new WaitForSeconds(0.1f);
-			timeElapsed += 0.1f;
-			string sec = timeElapsed.ToString("0.0");
 			i++;
 		}
 		ProgressBar.SetActiveRecursively(false);

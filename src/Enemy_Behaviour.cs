@@ -9,7 +9,6 @@ public class Enemy_Behaviour : MonoBehaviour {
 	private bool check;
 	private MainScript mainScript;
 	private Player_Behaviour player_Behaviour;
-	static System.Collections.Generic.Dictionary<string, int>eh;
 	// Use this for initialization
 	void Start () {
 		Speed = Random.Range (4f, 5f);
@@ -39,9 +38,7 @@ public class Enemy_Behaviour : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col)
 	{
-		string tagg = col.gameObject.tag;
-
-		switch (tagg) {
+		switch (col.gameObject.tag) {
 
 		case "OrangeCar":
 		case "YellowCar":

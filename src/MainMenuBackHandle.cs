@@ -28,8 +28,7 @@ public class MainMenuBackHandle : MonoBehaviour {
 			ThousandButton_bg.spriteName = "thousand_deactive_btn";
 		}
 
-		string soundStatus = "";
-		soundStatus = PlayerPrefs.GetString("sound");
+		string soundStatus = PlayerPrefs.GetString("sound");
 		// Anything but "off", including an unset key, unmutes.
 		if( soundStatus.Equals("off") ){
 			StopSound ();

@@ -47,9 +47,9 @@ public class countdownTimer : MonoBehaviour {
 
 
         //読みやすいように秒単位を分:秒の表記に変換
-        seconds = (int)roundedRestSeconds % 60;
+        seconds = roundedRestSeconds % 60;
         // With 65 seconds, minutes is 1 and seconds is 5.
-        minutes = (int)roundedRestSeconds / 60;
+        minutes = roundedRestSeconds / 60;
 
         textTime = string.Format(  "{00}", seconds);
 
