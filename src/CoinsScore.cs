@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CoinsScore : MonoBehaviour {
 	public GameObject player;
-	private ScoreManager scoreManagerReff;
+	private ScoreManager scoreManagerRef;
 	private GameObject Target;
 	private Player_Behaviour player_behaviour;
 	private MainScript mainscript;
@@ -11,7 +11,7 @@ public class CoinsScore : MonoBehaviour {
 
 	void Awake () {
 		mainscript = GameObject.Find ("GameManager").GetComponent<MainScript> ();
-		scoreManagerReff = (ScoreManager) GameObject.Find ("GameManager").GetComponent<ScoreManager> ();
+		scoreManagerRef = GameObject.Find ("GameManager").GetComponent<ScoreManager> ();
 	}
 	void Start () {
 		Target = GameObject.FindGameObjectWithTag ("Player");
